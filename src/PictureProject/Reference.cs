@@ -24,7 +24,11 @@ namespace PictureProject {
         public ImageRetriever() {
             // The endpoint must be configured before any method is called, so the constructor does
             // it.
-            this.ConfigureProxy(this.GetType(),"http://localhost/WinXPPhotos/PictureProject.ImageRetriever.soap");
+            string url = "http://localhost/WinXPPhotos/PictureProject.ImageRetriever.soap";
+            this.ConfigureProxy(this.GetType(),url);
+            // Mono's ConfigureProxy does nothing and leaves _tp null, so connect to the same URL.
+            if (_tp == null)
+                _tp = RemotingServices.Connect(this.GetType(), url);
         }
         
         /// <remarks/>
