@@ -53,14 +53,12 @@ namespace PhotoClient.Tests
 
 		private static Size Shown(Form1 form)
 		{
-			using (Bitmap bmp = UI.Decode(UI.Picture(form).GetImage()))
-				return bmp.Size;
+			return UI.SizeOf(UI.Picture(form).GetImage());
 		}
 
 		private Size Stored(string name)
 		{
-			using (Bitmap bmp = UI.Decode(File.ReadAllBytes(Path.Combine(m_servers.Pictures, name))))
-				return bmp.Size;
+			return UI.SizeOf(File.ReadAllBytes(Path.Combine(m_servers.Pictures, name)));
 		}
 
 		[Fact]
@@ -128,8 +126,7 @@ namespace PhotoClient.Tests
 				UI.Menu(form, "Print").PerformClick();
 				string[] prints = Directory.GetFiles(m_servers.Prints);
 				Assert.Single(prints);
-				using (Bitmap printed = UI.Decode(File.ReadAllBytes(prints[0])))
-					Assert.Equal(new Size(70, 40), printed.Size);
+				Assert.Equal(new Size(70, 40), UI.SizeOf(File.ReadAllBytes(prints[0])));
 			}
 		}
 	}

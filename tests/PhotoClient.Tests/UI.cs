@@ -72,9 +72,10 @@ namespace PhotoClient.Tests
 			}
 		}
 
-		public static Bitmap Decode(byte[] data)
+		public static Size SizeOf(byte[] picture)
 		{
-			return new Bitmap(new MemoryStream(data));
+			using (Bitmap bmp = new Bitmap(new MemoryStream(picture)))
+				return bmp.Size;
 		}
 	}
 }
