@@ -70,34 +70,38 @@ namespace PhotoClient
 
 		private void mnuGetImage_Click(object sender, System.EventArgs e)
 		{
-			PickImage picker = new PickImage();
-			picker.ShowDialog(this);
-			// PickImage leaves FileName empty on cancel or when nothing was selected, so a zero
-			// length means nothing was chosen.
-			if (picker.FileName.Length > 0)
+			using(PickImage picker = new PickImage())
 			{
-				using(ImageRetriever r = new ImageRetriever())
+				picker.ShowDialog(this);
+				// PickImage leaves FileName empty on cancel or when nothing was selected, so a zero
+				// length means nothing was chosen.
+				if (picker.FileName.Length > 0)
 				{
-					pbImage.SetImage(r.GetImageByName(picker.FileName));
-					// SetImage only stores the bitmap, so the control must be invalidated to
-					// repaint at the new scale.
-					pbImage.Invalidate();
+					using(ImageRetriever r = new ImageRetriever())
+					{
+						pbImage.SetImage(r.GetImageByName(picker.FileName));
+						// SetImage only stores the bitmap, so the control must be invalidated to
+						// repaint at the new scale.
+						pbImage.Invalidate();
+					}
 				}
 			}
 		}
 
 		private void mnuPrint_Click(object sender, System.EventArgs e)
 		{
-			PickPrintService svc = new PickPrintService();
-			svc.ShowDialog(this);
-			// The flag stays false unless the user confirmed the one accepted service, for example
-			// when the dialog is closed from its frame.
-			if (svc.PickedDOTNet)
+			using(PickPrintService svc = new PickPrintService())
 			{
-				byte[] imgData = pbImage.GetImage();
-				using(PrintService p = new PrintService())
+				svc.ShowDialog(this);
+				// The flag stays false unless the user confirmed the one accepted service, for example
+				// when the dialog is closed from its frame.
+				if (svc.PickedDOTNet)
 				{
-					p.PrintImage(imgData);
+					byte[] imgData = pbImage.GetImage();
+					using(PrintService p = new PrintService())
+					{
+						p.PrintImage(imgData);
+					}
 				}
 			}
 		}

@@ -36,7 +36,7 @@ namespace PhotoClient
 				return null;
 			MemoryStream stm = new MemoryStream();
 			m_bmp.Save(stm, System.Drawing.Imaging.ImageFormat.Tiff);
-			return stm.GetBuffer();
+			return stm.ToArray();
 		}
 
 		public ScaledPictureBox()
