@@ -42,11 +42,11 @@ namespace PhotoClient.Tests
 		}
 	}
 
-	public class ServerJobTests : IClassFixture<Servers>
+	public class ServerTests : IClassFixture<Servers>
 	{
 		private readonly Servers m_servers;
 
-		public ServerJobTests(Servers servers)
+		public ServerTests(Servers servers)
 		{
 			m_servers = servers;
 		}
